@@ -1,5 +1,5 @@
 // Stand-in for Unity's UI, scene and event namespaces: the widgets hold the values the scripts set,
-// and a scene load is only recorded and logged.
+// and a scene load is recorded and logged, then starts from an empty scene that the host builds.
 namespace UnityEngine.UI
 {
     public class Text : MonoBehaviour
@@ -30,6 +30,9 @@ namespace UnityEngine.SceneManagement
         {
             loadedSceneName = sceneName;
             Debug.Log("Scene loaded: " + sceneName);
+            UnityHost.Reset();
+            if (UnityHost.sceneBuilder != null)
+                UnityHost.sceneBuilder();
         }
     }
 }

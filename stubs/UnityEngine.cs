@@ -6,6 +6,9 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Reflection;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Game.Tests")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Example")]
+
 namespace UnityEngine
 {
     public class Object
@@ -341,6 +344,9 @@ namespace UnityEngine
         static readonly List<TimedCall> calls = new List<TimedCall>();
         static float now;
 
+        /// <summary>Builds the scene's objects again when the game loads a scene.</summary>
+        public static Action sceneBuilder;
+
         public static void AddResource(string path, Object asset)
         {
             Resources.assets[path] = asset;
@@ -369,6 +375,16 @@ namespace UnityEngine
         public static bool IsInScene(GameObject gameObject)
         {
             return scene.Contains(gameObject);
+        }
+
+        /// <summary>The component of that type on the newest object in the scene, else null.</summary>
+        public static Component Find(Type type)
+        {
+            for (int i = scene.Count - 1; i >= 0; i--)
+                foreach (Component component in scene[i].components)
+                    if (type.IsInstanceOfType(component))
+                        return component;
+            return null;
         }
 
         /// <summary>Lets that many seconds pass: queued Starts first, then the Invokes that fall due.</summary>

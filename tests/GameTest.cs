@@ -22,6 +22,7 @@ public abstract class GameTest : IDisposable
         GameConstants.clearAllValues();
         UFE.gameMode = GameMode.VersusMode;
         MenuManager.state = MenuManager.MenuState.MAIN_MENU;
+        UnityEngine.SceneManagement.SceneManager.loadedSceneName = null;
         Console.SetOut(log);
     }
 
