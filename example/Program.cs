@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Reflection;
@@ -106,6 +107,8 @@ public static class Program
     {
         if (type == typeof(GameObject))
             return new GameObject(text);
+        if (type == typeof(ArrayList))
+            return new ArrayList(text.Split(','));
         if (type.IsEnum)
             return Enum.Parse(type, text);
         return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
@@ -119,10 +122,10 @@ public static class Program
             return ((Slider)value).value.ToString(CultureInfo.InvariantCulture);
         if (value is GameObject)
             return UnityHost.IsInScene((GameObject)value) ? (((GameObject)value).activeSelf ? "shown" : "hidden") : "removed";
-        if (value is Array)
+        if (value is IEnumerable && !(value is string))
         {
             string shown = "";
-            foreach (object element in (Array)value)
+            foreach (object element in (IEnumerable)value)
                 shown += (shown == "" ? "" : ", ") + Show(element);
             return "[" + shown + "]";
         }

@@ -207,11 +207,12 @@ public class GameConstants
     #endregion
 
     /// <summary>
-    /// Only the stored match number goes back to 1; the static suddenDeathMatchNumber keeps its
-    /// value until LoadSuddenDeathTournament reads it again. No Save call is made here either.
+    /// The stored match number and the static suddenDeathMatchNumber both go back to 1, so a later
+    /// saveSuddenDeathTournament does not write the old match back. No Save call is made here.
     /// </summary>
     public static void SuddenDeathQuitAndResetStaticVariables()
     {
+        suddenDeathMatchNumber = 1;
         PlayerPrefs.SetInt("SuddenDeathMatchNumber", 1);
         PlayerPrefs.SetInt("KO_Unlock", 0);
         isSuddenMatchWinner = 1;
@@ -444,9 +445,10 @@ public class GameConstants
         // in-memory World Cup state is left as it is.
         if (wctournamentSave == 1)
         {
-            // Only wcPlayingTeams is emptied before loading; the semi-final and final lists are
-            // not cleared here.
+            // All three lists are emptied before GameStorage adds the stored teams back.
             wcPlayingTeams.Clear();
+            wcSFTeams.Clear();
+            wcFinalTeams.Clear();
             wcMatchNumber = PlayerPrefs.GetInt("wcMatchNumber", 0);
             wcknockoutMatch = PlayerPrefs.GetInt("wcKOMatchNumber", 0);
             GameStorage.wcLoad();

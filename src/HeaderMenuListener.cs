@@ -9,6 +9,8 @@ using UnityEngine.SceneManagement;
 public class HeaderMenuListener : MonoBehaviour {
     public Text coinsLabel;
     public Text playerName;
+    public GameObject homeButton;
+    public GameObject settingButton;
     // Use this for initialization
     void Start () {
         // get selected team
@@ -98,24 +100,28 @@ public class HeaderMenuListener : MonoBehaviour {
 
     public void enableHomeButton()
     {
+        homeButton.SetActive(true);
     }
     /// <summary>
     /// to disable home button on the MenuManager state
     /// </summary>
     public void disableHomeButton()
     {
+        homeButton.SetActive(false);
     }
     /// <summary>
     /// to enable setting button on the MenuManager state
     /// </summary>
     public void enableSettingButton()
     {
+        settingButton.SetActive(true);
     }
     /// <summary>
     /// to disable setting button on the MenuManager state
     /// </summary>
     public void disableSettingButton()
     {
+        settingButton.SetActive(false);
     }
     /// <summary>
     /// inititae function for more games interstitial video ad

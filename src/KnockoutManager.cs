@@ -38,8 +38,23 @@ public class KnockoutManager : MonoBehaviour {
 	
 	}
 
+    /// <summary>
+    /// fights the same opponent again for coinsToRestartKnockoutMatch coins
+    /// </summary>
     public void restartBtnClicked()
     {
+        if (GameConstants.getCoins() >= GameConstants.coinsToRestartKnockoutMatch)
+        {
+            GameConstants.updateCoins(GameConstants.getCoins() - GameConstants.coinsToRestartKnockoutMatch);
+            UFEBridgeScript.instance.GoToKnockoutModeScreen();
+            UFEBridgeScript.instance.HeaderMenu.GetComponent<HeaderMenuListener>().updateCoins();
+            Destroy(transform.root.gameObject);
+        }
+        else
+        {
+            Instantiate(Resources.Load("SubMenus/CoinsAlertDialog"));
+            CoinsAlertDialog.requiredCoins = GameConstants.coinsToRestartKnockoutMatch - GameConstants.getCoins();
+        }
     }
 
     public void playNextLevelBtnClicked()
@@ -47,6 +62,7 @@ public class KnockoutManager : MonoBehaviour {
         // The next opponent index is taken from the stored knockout match number.
         UFEBridgeScript.instance.enemyIndex = UFEGameConstants.getKnockoutMatchNumber();
         UFEBridgeScript.instance.GoToKnockoutModeScreen();
+        Destroy(transform.root.gameObject);
     }
 
     public void quitBtnClicked()

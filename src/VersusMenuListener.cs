@@ -118,18 +118,22 @@ public class VersusMenuListener : MonoBehaviour
     }
 
     /// <summary>
-    /// Only the shown name is refreshed here; the bars keep their earlier values.
+    /// The shown name and the opponent's bars follow the new opponent.
     /// </summary>
     public void changeEnemyIndexUp()
     {
         UFEBridgeScript.instance.enemyChangeIndexUp();
         player2Name.text = UFEBridgeScript.instance.enemyName;
+        enemyHealth.value = UFE.config.characters[UFEBridgeScript.instance.enemyIndex].lifePoints / 5000f;
+        enemyGauge.value = UFE.config.characters[UFEBridgeScript.instance.enemyIndex].maxGaugePoints / 2000f;
     }
 
     public void changeEnemyIndexDown()
     {
         UFEBridgeScript.instance.enemyChangeIndexDown();
         player2Name.text = UFEBridgeScript.instance.enemyName;
+        enemyHealth.value = UFE.config.characters[UFEBridgeScript.instance.enemyIndex].lifePoints / 5000f;
+        enemyGauge.value = UFE.config.characters[UFEBridgeScript.instance.enemyIndex].maxGaugePoints / 2000f;
     }
 
 

@@ -122,6 +122,7 @@ public class SavedStateTests : GameTest
 
         GameConstants.koUnlock(1);
         GameConstants.SuddenDeathQuitAndResetStaticVariables();
+        GameConstants.saveSuddenDeathTournament();
         GameConstants.LoadSuddenDeathTournament();
         Assert.Equal(1, GameConstants.suddenDeathMatchNumber);
         Assert.Equal(0, GameConstants.isKO_Unlocked());
@@ -155,6 +156,7 @@ public class SavedStateTests : GameTest
         GameConstants.wcMatchNumber = 0;
         GameConstants.wcknockoutMatch = 0;
         ControllerScript.winningTeam = "";
+        GameConstants.wcLoadtournamentStaticVariablesValue();
         GameConstants.wcLoadtournamentStaticVariablesValue();
         Assert.Equal(new ArrayList { "Team 1", "Team 2", "Team 3" }, GameConstants.wcPlayingTeams);
         Assert.Equal(new ArrayList { "Team 1", "Team 3" }, GameConstants.wcSFTeams);

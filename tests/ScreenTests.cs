@@ -25,6 +25,17 @@ public class HeaderTests : SceneTest
     }
 
     [Fact]
+    public void HomeAndSettingsButtonsAreShownOrHidden()
+    {
+        Header.disableHomeButton();
+        Header.disableSettingButton();
+        Assert.False(Header.homeButton.activeSelf || Header.settingButton.activeSelf);
+        Header.enableHomeButton();
+        Header.enableSettingButton();
+        Assert.True(Header.homeButton.activeSelf && Header.settingButton.activeSelf);
+    }
+
+    [Fact]
     public void HomeLoadsTheMainMenuExceptOnTheMainMenu()
     {
         Header.homeButtonClicked();
@@ -79,9 +90,12 @@ public class VersusTests : SceneTest
         versus.changeEnemyIndexDown();
         Assert.Equal(10, UFEBridgeScript.instance.enemyIndex);
         Assert.Equal(UFE.config.characters[10].characterName, versus.player2Name.text);
+        Assert.Equal(UFE.config.characters[10].lifePoints / 5000f, versus.enemyHealth.value);
+        Assert.Equal(UFE.config.characters[10].maxGaugePoints / 2000f, versus.enemyGauge.value);
         versus.changeEnemyIndexUp();
         versus.changeEnemyIndexUp();
         Assert.Equal(2, UFEBridgeScript.instance.enemyIndex);
+        Assert.Equal(UFE.config.characters[2].lifePoints / 5000f, versus.enemyHealth.value);
         Assert.Equal("Fighter2", GameObject.FindGameObjectWithTag("Player2").name);
     }
 
@@ -206,6 +220,35 @@ public class FightEndTests : SceneTest
         Assert.Equal(3, UFEBridgeScript.instance.enemyIndex);
         Assert.True(Opened("KnockoutModeMenu"));
         Assert.True(UFEBridgeScript.instance.HeaderMenu.activeSelf);
+        Assert.Null(Live<KnockoutManager>());
+    }
+
+    [Fact]
+    public void RestartChargesCoinsAndFightsTheSameOpponentAgain()
+    {
+        UFE.gameMode = GameMode.KnockoutMode;
+        UFEBridgeScript.instance.enemyIndex = 2;
+        Fight(false);
+        Live<KnockoutManager>().restartBtnClicked();
+        Assert.Equal(200 - 99, GameConstants.getCoins());
+        Assert.Equal("101", Header.coinsLabel.text);
+        Assert.Equal(2, UFEBridgeScript.instance.enemyIndex);
+        Assert.True(Opened("KnockoutModeMenu"));
+        Assert.Null(Live<KnockoutManager>());
+    }
+
+    [Fact]
+    public void RestartWithTooFewCoinsOpensTheCoinsAlert()
+    {
+        UFE.gameMode = GameMode.KnockoutMode;
+        GameConstants.updateCoins(90);
+        Fight(false);
+        Live<KnockoutManager>().restartBtnClicked();
+        UnityHost.Wait(0);
+        Assert.Equal("You need 9 more coins", Live<CoinsAlertDialog>().description.text);
+        Assert.Equal(90, GameConstants.getCoins());
+        Assert.NotNull(Live<KnockoutManager>());
+        Assert.False(Opened("KnockoutModeMenu"));
     }
 
     [Fact]
