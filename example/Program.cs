@@ -79,8 +79,9 @@ public static class Program
         MethodInfo method = field == null ? type.GetMethod(name) : null;
         if (field == null && method == null)
             throw new ArgumentException(type.Name + " has no " + name);
-        object target = (field != null ? field.IsStatic : method.IsStatic) ? null : UnityHost.Find(type);
-        if (target == null && (field != null ? !field.IsStatic : !method.IsStatic))
+        bool isStatic = field != null ? field.IsStatic : method.IsStatic;
+        object target = isStatic ? null : UnityHost.Find(type);
+        if (target == null && !isStatic)
             throw new ArgumentException("no " + type.Name + " in the scene");
         if (method != null)
         {
