@@ -103,13 +103,13 @@ public class UserProfileData : MonoBehaviour
         }
         // Texture path uses the model index and IsRed(), e.g. index 3 gives
         // "texture/player_3/Fighter_red_" plus that value.
-        PrefbsRefrences.instance.Materials[i].mainTexture = Instantiate(Resources.Load("texture/player_" + i + "/Fighter_red_" + GameConstants.IsRed())) as Texture;
+        PrefbsRefrences.instance.Materials[i].mainTexture = Resources.Load("texture/player_" + i + "/Fighter_red_" + GameConstants.IsRed()) as Texture;
         anim.Play("Idle");
         Player.transform.localRotation = Quaternion.Euler(0, 180f, 0);
         // Background and ground share TexturesNumber; the ground adds a "g" prefix, e.g. 2 loads
         // "Textures/2" and "Textures/g2".
-        bg.mainTexture = Instantiate(Resources.Load("Textures/" + GroundTextures.TexturesNumber)) as Texture2D;
-        ground.mainTexture = Instantiate(Resources.Load("Textures/g" + GroundTextures.TexturesNumber)) as Texture2D;
+        bg.mainTexture = Resources.Load("Textures/" + GroundTextures.TexturesNumber) as Texture2D;
+        ground.mainTexture = Resources.Load("Textures/g" + GroundTextures.TexturesNumber) as Texture2D;
         Debug.Log(".........................///////////////////////");
     }
 
@@ -192,8 +192,8 @@ public class UserProfileData : MonoBehaviour
         Player.transform.localPosition = new Vector3(0, 0, 0);
         Player.transform.localScale = new Vector3(500, 500, 500);
         Player.transform.localRotation = Quaternion.Euler(0, 180f, 0);
-        PrefbsRefrences.instance.Materials[buttonNumber].mainTexture = Instantiate(Resources.Load("texture/player_"
-            + buttonNumber + "/Fighter_red_" + GameConstants.IsRed())) as Texture;
+        PrefbsRefrences.instance.Materials[buttonNumber].mainTexture = Resources.Load("texture/player_"
+            + buttonNumber + "/Fighter_red_" + GameConstants.IsRed()) as Texture;
         if (GameConstants.isRedKit() == true)
         {
             PrefbsRefrences.instance.HalemtMaterials[i].color = Color.red;
@@ -270,8 +270,8 @@ public class UserProfileData : MonoBehaviour
 			} else {
 				PrefbsRefrences.instance.HalemtMaterials [i].color = Color.blue;
 			}
-			PrefbsRefrences.instance.Materials[i].mainTexture = Instantiate(Resources.Load("texture/player_"
-				+ i + "/Fighter_red_" + GameConstants.IsRed())) as Texture;
+			PrefbsRefrences.instance.Materials[i].mainTexture = Resources.Load("texture/player_"
+				+ i + "/Fighter_red_" + GameConstants.IsRed()) as Texture;
 		}
 		// Saved even when nothing changed.
 		PlayerPrefs.Save ();
@@ -293,8 +293,8 @@ public class UserProfileData : MonoBehaviour
 			{
 				PrefbsRefrences.instance.HalemtMaterials[i].color = Color.blue;
 			}
-			PrefbsRefrences.instance.Materials[i].mainTexture = Instantiate(Resources.Load("texture/player_"
-				+ i + "/Fighter_red_" + GameConstants.IsRed())) as Texture;
+			PrefbsRefrences.instance.Materials[i].mainTexture = Resources.Load("texture/player_"
+				+ i + "/Fighter_red_" + GameConstants.IsRed()) as Texture;
 		}
 		PlayerPrefs.Save ();
 		Debug.Log(".........................KitColor" + GameConstants.isRedKit());
@@ -305,7 +305,7 @@ public class UserProfileData : MonoBehaviour
 		// Unlocks the selected fighter without charging coins, then rescans every lock.
 		GameConstants.unlockItem("Player"+(buttonNumber + 10));
 		for (int j = 0; j < locks.Length; j++) {
-			if (GameConstants.isItemUnlocked ("Player" + (j + 11)) == true) {
+			if (locks [j] != null && GameConstants.isItemUnlocked ("Player" + (j + 11)) == true) {
 				Destroy (locks [j].gameObject);
 			}
 		}

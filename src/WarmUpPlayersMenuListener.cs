@@ -111,7 +111,7 @@ public class WarmUpPlayersMenuListener : MonoBehaviour
         Destroy(player1);
         Destroy(player2);
 
-        if (AdConstants.shouldBannerShowInMatch == 1)
+        if (ui != null && AdConstants.shouldBannerShowInMatch == 1)
         {
             GameObject.FindGameObjectWithTag("UI").GetComponent<AdController>().HideBannerAd();
         }

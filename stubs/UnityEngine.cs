@@ -14,6 +14,7 @@ namespace UnityEngine
     public class Object
     {
         string mName;
+        internal bool destroyed;
 
         public virtual string name { get { return mName; } set { mName = value; } }
 
@@ -49,6 +50,23 @@ namespace UnityEngine
         {
             return name + " (" + GetType().Name + ")";
         }
+
+        // As in Unity, a destroyed object compares equal to null.
+        public static bool operator ==(Object a, Object b)
+        {
+            if (ReferenceEquals(a, null) || a.destroyed)
+                return ReferenceEquals(b, null) || b.destroyed;
+            return ReferenceEquals(a, b);
+        }
+
+        public static bool operator !=(Object a, Object b) { return !(a == b); }
+        public override bool Equals(object other) { return ReferenceEquals(this, other); }
+        public override int GetHashCode() { return base.GetHashCode(); }
+    }
+
+    public class MissingReferenceException : Exception
+    {
+        public MissingReferenceException(string message) : base(message) { }
     }
 
     public class GameObject : Object
@@ -67,7 +85,15 @@ namespace UnityEngine
         }
 
         public Transform transform { get { return mTransform; } }
-        public GameObject gameObject { get { return this; } }
+        public GameObject gameObject
+        {
+            get
+            {
+                if (destroyed)
+                    throw new MissingReferenceException("The object of type 'GameObject' has been destroyed but you are still trying to access it.");
+                return this;
+            }
+        }
         public bool activeSelf { get { return active; } }
 
         public void SetActive(bool value)
@@ -430,8 +456,10 @@ namespace UnityEngine
             foreach (Transform child in gameObject.transform.children.ToArray())
                 Remove(child.gameObject);
             gameObject.transform.parent = null;
+            gameObject.destroyed = true;
             foreach (Component component in gameObject.components)
             {
+                component.destroyed = true;
                 pendingStarts.Remove(component as MonoBehaviour);
                 calls.RemoveAll(call => call.target == component);
                 if (component is MonoBehaviour)

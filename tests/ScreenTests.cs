@@ -385,6 +385,7 @@ public class PlayerProfileTests : SceneTest
         Assert.True(GameConstants.isItemUnlocked("Player15"));
         Assert.False(UnityHost.IsInScene(profile.locks[4]));
         Assert.True(profile.okButton.activeSelf);
+        Assert.False(profile.buyButton.activeSelf);
         Assert.Equal(200, GameConstants.getCoins());
         profile.WatchAddAlertDialog();
         Assert.True(Opened("UnlockCharacterDialog"));
