@@ -26,8 +26,7 @@ public class VersusMenuListener : MonoBehaviour
         UFEBridgeScript.state = UFEBridgeScript.MenuState.VERSUS_MENU;
         if (UFE.gameMode == GameMode.KnockoutMode)
         {
-            UFEBridgeScript.instance.enemyIndex = UFEBridgeScript.instance.enemyIndex;
-
+            // Knockout mode keeps the opponent already chosen.
         }
         else if (UFE.gameMode == GameMode.MapMode)
         {
@@ -58,8 +57,6 @@ public class VersusMenuListener : MonoBehaviour
         UFE.config.player1Character.maxGaugePoints = GameConstants.getStamina(GameConstants.getCurrentPlayer());
 
         myInfo = UFE.config.player1Character;
-
-        UFE.config.player1Character = myInfo;
 
         // Bars are fractions of fixed caps, with health over 5000 and gauge over 2000, so 2500
         // health shows as 0.5.
@@ -112,7 +109,7 @@ public class VersusMenuListener : MonoBehaviour
     public void nextMatchButtonClicked()
     {
         // The fighters are left in the scene, because the warm-up menu finds them by tag.
-        GameObject dialog = Instantiate(Resources.Load("SubMenus/WarmUpPlayersMenu")) as GameObject;
+        Instantiate(Resources.Load("SubMenus/WarmUpPlayersMenu"));
         
         Destroy(transform.root.gameObject);
     }
