@@ -622,7 +622,7 @@ public class GameConstants
     {
         Debug.Log(Application.systemLanguage);
         for (int i = 0; i < lang.Length; i++)
-            if (Application.systemLanguage.ToString().ToLower() == lang[i].ToString().ToLower())
+            if (Application.systemLanguage.ToString().ToLower() == lang[i].ToLower())
             {
                 PlayerPrefs.SetInt("MyLanguage", i);
             }

@@ -19,7 +19,7 @@ public class HeaderMenuListener : MonoBehaviour {
 		ControllerScript.team1 = GameConstants.mySelectedTeam; // load my selected team
 		updateCoins();
         coinsLabel.text = "" + GameConstants.getCoins();
-		playerName.text = GameConstants.getPlayerName().ToString ();
+		playerName.text = GameConstants.getPlayerName();
 		Debug.Log("11///////////////  " + GameConstants.getPlayerName ());
 		// The current player's UFE character takes the display name, so fights show the player's
 		// own name.
@@ -46,7 +46,7 @@ public class HeaderMenuListener : MonoBehaviour {
 		// Starts 0.05s later and ends at unit scale, so the label is not left shrunk.
 		iTween.ScaleTo(coinsLabel.gameObject, iTween.Hash("x", 1, "y", 1, "z", 1, "Time", 0.2f, "ignoretimescale",true,"EaseType","easeOutBounce", "delay", 0.05f));
         coinsLabel.text = "" + GameConstants.getCoins();
-		playerName.text = GameConstants.getPlayerName ().ToString ();
+		playerName.text = GameConstants.getPlayerName ();
 		UFE.config.characters [GameConstants.getCurrentPlayer ()].characterName = playerName.text;
 
     }
