@@ -344,12 +344,11 @@ public class GameConstants
     }
 
     /// <summary>
-    /// The argument is not a key name. It is the value returned when "First-Time" has never been
-    /// stored.
+    /// defaultValue is returned when "First-Time" has never been stored.
     /// </summary>
-    public static int hadUserPlayedFirstTime(int key)
+    public static int hadUserPlayedFirstTime(int defaultValue)
     {
-        return PlayerPrefs.GetInt("First-Time", key);
+        return PlayerPrefs.GetInt("First-Time", defaultValue);
     }
 
     public static void getFistTimePlayed()
@@ -394,9 +393,9 @@ public class GameConstants
     /// </summary>
     public static void recordAMatchWon()
     {
-        int played = totalNumberOfMatchesWon();
-        played = played + 1;
-        PlayerPrefs.SetInt("MatchedWon", played);
+        int won = totalNumberOfMatchesWon();
+        won = won + 1;
+        PlayerPrefs.SetInt("MatchedWon", won);
         PlayerPrefs.Save();
     }
 
