@@ -30,7 +30,7 @@ public class UserProfileData : MonoBehaviour
     string name;
     int age;
     int indexOfTeam1 = 1;
-    int i;
+    int playerIndex;
     public static customPlayerMenuState customMenuState = customPlayerMenuState.NONE; // inititae custom menu 
     public enum customPlayerMenuState { NONE, SKIN_MENU, SHIRT_MENU, BAND_MENU, TROUSER_MENU, BELT_MENU, HAIR_MENU };
     public GameObject closeBtn;
@@ -84,8 +84,8 @@ public class UserProfileData : MonoBehaviour
 		}
 		// Saved player ids are 10 above the model index, e.g. 13 loads "Players/3" and colours
 		// material 3.
-		i = GameConstants.getCurrentPlayer() - 10;
-        Player = Instantiate(Resources.Load("Players/" + (i))) as GameObject;
+		playerIndex = GameConstants.getCurrentPlayer() - 10;
+        Player = Instantiate(Resources.Load("Players/" + (playerIndex))) as GameObject;
         Player.transform.parent = PlayerPostion.transform;
         Player.transform.localPosition = new Vector3(0, 0, 0);
         Player.transform.localScale = new Vector3(500, 500, 500);
@@ -95,15 +95,15 @@ public class UserProfileData : MonoBehaviour
         anim.runtimeAnimatorController = Resources.Load("Karatte") as RuntimeAnimatorController;
         if (GameConstants.isRedKit() == true)
         {
-            PrefbsRefrences.instance.HalemtMaterials[i].color = Color.red;
+            PrefbsRefrences.instance.HalemtMaterials[playerIndex].color = Color.red;
         }
         else
         {
-            PrefbsRefrences.instance.HalemtMaterials[i].color = Color.blue;
+            PrefbsRefrences.instance.HalemtMaterials[playerIndex].color = Color.blue;
         }
         // Texture path uses the model index and IsRed(), e.g. index 3 gives
         // "texture/player_3/Fighter_red_" plus that value.
-        PrefbsRefrences.instance.Materials[i].mainTexture = Resources.Load("texture/player_" + i + "/Fighter_red_" + GameConstants.IsRed()) as Texture;
+        PrefbsRefrences.instance.Materials[playerIndex].mainTexture = Resources.Load("texture/player_" + playerIndex + "/Fighter_red_" + GameConstants.IsRed()) as Texture;
         anim.Play("Idle");
         Player.transform.localRotation = Quaternion.Euler(0, 180f, 0);
         // Background and ground share TexturesNumber; the ground adds a "g" prefix, e.g. 2 loads
@@ -170,8 +170,8 @@ public class UserProfileData : MonoBehaviour
         // The button's GameObject name must be an integer string or int.Parse throws. Button "3"
         // maps to Player13, itemPrice[2] and locks[2].
         buttonNumber = int.Parse(buttonClicked.name); // selected button number
-        // i follows the shown fighter so the kit toggles recolour the right materials.
-        i = buttonNumber;
+        // playerIndex follows the shown fighter so the kit toggles recolour the right materials.
+        playerIndex = buttonNumber;
         if (GameConstants.isItemUnlocked("Player"+(buttonNumber+10)) == true)
         {
             buyButton.SetActive(false);
@@ -196,11 +196,11 @@ public class UserProfileData : MonoBehaviour
             + buttonNumber + "/Fighter_red_" + GameConstants.IsRed()) as Texture;
         if (GameConstants.isRedKit() == true)
         {
-            PrefbsRefrences.instance.HalemtMaterials[i].color = Color.red;
+            PrefbsRefrences.instance.HalemtMaterials[playerIndex].color = Color.red;
         }
         else
         {
-            PrefbsRefrences.instance.HalemtMaterials[i].color = Color.blue;
+            PrefbsRefrences.instance.HalemtMaterials[playerIndex].color = Color.blue;
         }
         Animator anim = Player.GetComponent<Animator>();
         anim.runtimeAnimatorController = Resources.Load("Karatte") as RuntimeAnimatorController;
@@ -266,12 +266,12 @@ public class UserProfileData : MonoBehaviour
 		if (GameConstants.isRedKit () == false) {
 			PlayerPrefs.SetInt ("isRedKit", 1);
 			if (GameConstants.isRedKit () == true) {
-				PrefbsRefrences.instance.HalemtMaterials [i].color = Color.red;
+				PrefbsRefrences.instance.HalemtMaterials [playerIndex].color = Color.red;
 			} else {
-				PrefbsRefrences.instance.HalemtMaterials [i].color = Color.blue;
+				PrefbsRefrences.instance.HalemtMaterials [playerIndex].color = Color.blue;
 			}
-			PrefbsRefrences.instance.Materials[i].mainTexture = Resources.Load("texture/player_"
-				+ i + "/Fighter_red_" + GameConstants.IsRed()) as Texture;
+			PrefbsRefrences.instance.Materials[playerIndex].mainTexture = Resources.Load("texture/player_"
+				+ playerIndex + "/Fighter_red_" + GameConstants.IsRed()) as Texture;
 		}
 		// Saved even when nothing changed.
 		PlayerPrefs.Save ();
@@ -287,14 +287,14 @@ public class UserProfileData : MonoBehaviour
 			PlayerPrefs.SetInt ("isRedKit", 0);
 			if (GameConstants.isRedKit() == true)
 			{
-				PrefbsRefrences.instance.HalemtMaterials[i].color = Color.red;
+				PrefbsRefrences.instance.HalemtMaterials[playerIndex].color = Color.red;
 			}
 			else
 			{
-				PrefbsRefrences.instance.HalemtMaterials[i].color = Color.blue;
+				PrefbsRefrences.instance.HalemtMaterials[playerIndex].color = Color.blue;
 			}
-			PrefbsRefrences.instance.Materials[i].mainTexture = Resources.Load("texture/player_"
-				+ i + "/Fighter_red_" + GameConstants.IsRed()) as Texture;
+			PrefbsRefrences.instance.Materials[playerIndex].mainTexture = Resources.Load("texture/player_"
+				+ playerIndex + "/Fighter_red_" + GameConstants.IsRed()) as Texture;
 		}
 		PlayerPrefs.Save ();
 		Debug.Log(".........................KitColor" + GameConstants.isRedKit());
